@@ -44,8 +44,7 @@ namespace Velvarex.Modules.Core.Admin.Controls
                         {
                             if (svc.CanLogin())
                             {
-                                ViewListEventArgs eventArgs = new ViewListEventArgs();
-                                OnViewList(eventArgs);
+                                OnViewList(new ViewListEventArgs());
                             }                            
                         }
                     }
@@ -61,8 +60,7 @@ namespace Velvarex.Modules.Core.Admin.Controls
         /// </summary>
         protected void rblLoginOptions_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string selectedValue = rblLoginOptions.SelectedValue;
-            switch (selectedValue)
+            switch (rblLoginOptions.SelectedValue)
             {
                 case "Login":
                     mvLogin.SetActiveView(vLogin);

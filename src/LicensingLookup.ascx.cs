@@ -50,10 +50,7 @@ namespace Velvarex.Modules.Core.Admin.Controls
 
             // The query travels on the event; this control performs no lookup itself and does no
             // validation.
-            var eventArgs = new ViewListEventArgs();
-            eventArgs.OrderLookupQuery = queryDto;            
-
-            OnViewList(eventArgs);
+            OnViewList(new ViewListEventArgs { OrderLookupQuery = queryDto });
         }
 
         private void btnPurchase_Click(object sender, EventArgs e)
