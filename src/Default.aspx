@@ -1,7 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Velvarex.Modules.Core.Admin.Default" %>
 <%@ Register TagPrefix="hcc" TagName="LicensingLogin" Src="~/LicensingLogin.ascx" %>
 <%@ Register TagPrefix="hcc" TagName="LicensingLookup" Src="~/LicensingLookup.ascx" %>
-<%@ Register TagPrefix="hcc" TagName="LicensingPurchase" Src="~/LicensingPurchaseCode.ascx" %>
+<%@ Register TagPrefix="hcc" TagName="LicensingPurchase" Src="~/LicensingPurchase.ascx" %>
 <!DOCTYPE html>
 <html>
 <head><title>Licensing</title></head>
